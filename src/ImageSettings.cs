@@ -25,6 +25,7 @@ namespace SoltaTra
         private void StartClick(Object sender, EventArgs e)
         {
             Exit = true;
+            Close();
         }
 
         private void ImageSettings_Load(System.Object sender, System.EventArgs e)
