@@ -8,7 +8,7 @@ namespace SoltaTra.ImgOptim
 {
     static class CallOptimizie
     {
-      private static readonly string CompressDir = Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)) + @"OptimImg\";
+      private static readonly string CompressDir = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System) == string.Empty ? Path.GetTempPath() : Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.System)), "OptimImg")).FullName + Path.DirectorySeparatorChar;
 
       internal static void Jpeg(string Input, string Output, int CompressLevel)
       {
