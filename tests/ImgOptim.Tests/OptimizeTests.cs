@@ -1,0 +1,111 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SoltaTra;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ImgOptim.Tests
+{
+    public class OptimizeTests : IDisposable
+    {
+        internal readonly string Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public OptimizeTests()
+        {
+            Directory.CreateDirectory(Dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Dir, true);
+        }
+
+        /// <summary>
+        /// A 200x200 gradient with random noise; more noise needs more colours.
+        /// </summary>
+        internal string MakeImage(string Name, ImageFormat Format, int Noise)
+        {
+            string FileName = Path.Combine(Dir, Name);
+            Random Random = new Random(1);
+            using (Bitmap Image = new Bitmap(200, 200))
+            {
+                for (int x = 0; x < 200; x++)
+                    for (int y = 0; y < 200; y++)
+                        Image.SetPixel(x, y, Color.FromArgb(x + Random.Next(Noise), y + Random.Next(Noise), (x + y) / 2 + Random.Next(Noise)));
+                EncoderParameters Param = new EncoderParameters(1);
+                Param.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
+                Image.Save(FileName, SoltaTra.ImgOptim.GetImageEncoder.GetEncoder(Format), Param);
+            }
+            return FileName;
+        }
+
+        internal static string Output(string Input)
+        {
+            return Path.Combine(Path.GetDirectoryName(Input), "Optimized", Path.GetFileName(Input));
+        }
+
+        /// <summary>
+        /// Optimizes the images at High, as the main window does, and checks that every row and file is done.
+        /// </summary>
+        private static void OptimizeAll(params string[] Files)
+        {
+            using (MainForm Form = new MainForm())
+            {
+                Form.AddImages(Files);
+                Form.Optimize(60);
+                Assert.All(Form.FilesList.Items.Cast<ListViewItem>(), Item => Assert.Equal(1, Item.ImageIndex));
+            }
+            foreach (string Input in Files)
+            {
+                Assert.True(new FileInfo(Output(Input)).Length < new FileInfo(Input).Length);
+            }
+        }
+
+        [Fact]
+        public void JpegIsOptimized()
+        {
+            string Jpeg = MakeImage("a.jpg", ImageFormat.Jpeg, 16);
+            OptimizeAll(Jpeg);
+            using (Image Result = Image.FromFile(Output(Jpeg)))
+            {
+                Assert.Equal(ImageFormat.Jpeg.Guid, Result.RawFormat.Guid);
+            }
+        }
+
+        [Fact]
+        public void PngIsQuantizedByPngquantOrElseByTruePng()
+        {
+            // pngquant reaches quality 60 on the first; on the noisy one it gives up, and TruePNG takes over.
+            string[] Pngs = { MakeImage("a.png", ImageFormat.Png, 16), MakeImage("b.png", ImageFormat.Png, 56) };
+            OptimizeAll(Pngs);
+            foreach (string Png in Pngs)
+            {
+                using (Image Result = Image.FromFile(Output(Png)))
+                {
+                    Assert.Equal(PixelFormat.Format8bppIndexed, Result.PixelFormat);
+                }
+            }
+        }
+
+        [Fact]
+        public void FailedImageStaysNotOptimizedAndTheRunGoesOn()
+        {
+            string Broken = Path.Combine(Dir, "broken.jpg");
+            File.WriteAllText(Broken, "not an image");
+            string Jpeg = MakeImage("a.jpg", ImageFormat.Jpeg, 16);
+            using (MainForm Form = new MainForm())
+            {
+                Form.AddImages(new[] { Broken, Jpeg });
+                Form.Optimize(60);
+                Assert.Equal(0, Form.FilesList.Items[0].ImageIndex);
+                Assert.NotEqual(string.Empty, Form.FilesList.Items[0].SubItems[2].Text);
+                Assert.Equal(1, Form.FilesList.Items[1].ImageIndex);
+            }
+        }
+    }
+}
