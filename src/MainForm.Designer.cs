@@ -129,6 +129,7 @@ namespace SoltaTra
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ImgOptim";
+            this.Load += new System.EventHandler(this.MainForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

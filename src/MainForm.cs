@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using MaterialSkin;
 using MaterialSkin.Controls;
@@ -22,6 +23,11 @@ namespace SoltaTra
             skinManager.AddFormToManage(this);
             skinManager.Theme = MaterialSkinManager.Themes.LIGHT;
             skinManager.ColorScheme = new ColorScheme(Primary.Green600, Primary.Green700, Primary.Green200, Accent.Red100, TextShade.WHITE);
+        }
+
+        private void MainForm_Load(Object sender, EventArgs e)
+        {
+            new Thread(AutoUpdate.Check) { IsBackground = true }.Start();
         }
 
         private void AddClick(Object sender, EventArgs e)
