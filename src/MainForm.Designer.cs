@@ -29,7 +29,12 @@ namespace SoltaTra
             this.Icons = new System.Windows.Forms.ImageList(this.components);
             this.AddButton = new MaterialSkin.Controls.MaterialRaisedButton();
             this.OptimizeButton = new MaterialSkin.Controls.MaterialRaisedButton();
+            this.KeyBox = new System.Windows.Forms.TextBox();
+            this.ActivateButton = new MaterialSkin.Controls.MaterialRaisedButton();
+            this.TrialLabel = new System.Windows.Forms.Label();
+            this.PricingBox = new System.Windows.Forms.PictureBox();
             this.Footer = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).BeginInit();
             this.SuspendLayout();
             // 
@@ -104,6 +109,48 @@ namespace SoltaTra
             this.OptimizeButton.Text = "OPTIMIZE";
             this.OptimizeButton.Click += new System.EventHandler(this.OptimizeClick);
             // 
+            // KeyBox
+            // 
+            this.KeyBox.Location = new System.Drawing.Point(12, 382);
+            this.KeyBox.Name = "KeyBox";
+            this.KeyBox.Size = new System.Drawing.Size(200, 20);
+            this.KeyBox.TabIndex = 3;
+            // 
+            // ActivateButton
+            // 
+            this.ActivateButton.AutoSize = true;
+            this.ActivateButton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ActivateButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ActivateButton.Depth = 0;
+            this.ActivateButton.Icon = global::SoltaTra.Properties.Resources.icon_key1;
+            this.ActivateButton.Location = new System.Drawing.Point(222, 374);
+            this.ActivateButton.MouseState = MaterialSkin.MouseState.HOVER;
+            this.ActivateButton.Name = "ActivateButton";
+            this.ActivateButton.Primary = true;
+            this.ActivateButton.Size = new System.Drawing.Size(110, 36);
+            this.ActivateButton.TabIndex = 4;
+            this.ActivateButton.Text = "ACTIVATE";
+            this.ActivateButton.Click += new System.EventHandler(this.ActivateClick);
+            // 
+            // TrialLabel
+            // 
+            this.TrialLabel.AutoSize = true;
+            this.TrialLabel.BackColor = System.Drawing.Color.Transparent;
+            this.TrialLabel.Location = new System.Drawing.Point(12, 420);
+            this.TrialLabel.Name = "TrialLabel";
+            this.TrialLabel.Size = new System.Drawing.Size(0, 13);
+            // 
+            // PricingBox
+            // 
+            this.PricingBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.PricingBox.Image = global::SoltaTra.Properties.Resources.Pricing;
+            this.PricingBox.Location = new System.Drawing.Point(380, 374);
+            this.PricingBox.Name = "PricingBox";
+            this.PricingBox.Size = new System.Drawing.Size(112, 60);
+            this.PricingBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.PricingBox.TabStop = false;
+            this.PricingBox.Click += new System.EventHandler(this.PricingClick);
+            // 
             // Footer
             // 
             this.Footer.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -118,8 +165,12 @@ namespace SoltaTra
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::SoltaTra.Properties.Resources.back;
-            this.ClientSize = new System.Drawing.Size(504, 392);
+            this.ClientSize = new System.Drawing.Size(504, 466);
             this.Controls.Add(this.Footer);
+            this.Controls.Add(this.PricingBox);
+            this.Controls.Add(this.TrialLabel);
+            this.Controls.Add(this.ActivateButton);
+            this.Controls.Add(this.KeyBox);
             this.Controls.Add(this.OptimizeButton);
             this.Controls.Add(this.AddButton);
             this.Controls.Add(this.FilesList);
@@ -129,7 +180,9 @@ namespace SoltaTra
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ImgOptim";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.Load += new System.EventHandler(this.MainForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -143,6 +196,10 @@ namespace SoltaTra
         ImageList Icons;
         MaterialRaisedButton AddButton;
         MaterialRaisedButton OptimizeButton;
+        TextBox KeyBox;
+        MaterialRaisedButton ActivateButton;
+        Label TrialLabel;
+        PictureBox PricingBox;
         PictureBox Footer;
 
     }

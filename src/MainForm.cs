@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using MaterialSkin;
@@ -11,7 +12,15 @@ namespace SoltaTra
 {
     internal partial class MainForm : MaterialForm
     {
+        internal static string ActivationURL = "http://www.vendor.example/Activation/ImgOptim";
+        private const string BuyURL = "http://www.vendor.example/ImgOptim/Buy";
+        private readonly string DataFile = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\SoltaTra Cleaner Software\ImgOptimData";
         internal SoltaTraData Data;
+
+        internal Boolean Licensed
+        {
+            get { return Data.UnlimitedKey != 0 && IO.Read() == Data.UnlimitedKey.ToString(); }
+        }
 
         #region  Form Methods
 
@@ -23,6 +32,21 @@ namespace SoltaTra
             skinManager.AddFormToManage(this);
             skinManager.Theme = MaterialSkinManager.Themes.LIGHT;
             skinManager.ColorScheme = new ColorScheme(Primary.Green600, Primary.Green700, Primary.Green200, Accent.Red100, TextShade.WHITE);
+
+            Directory.CreateDirectory(Path.GetDirectoryName(DataFile));
+            Data.TrialImgLeft = 20;
+            StructWorker.Read(ref Data, DataFile);
+            ShowTrial();
+        }
+
+        private void ShowTrial()
+        {
+            TrialLabel.Text = Licensed ? "Full version" : "Images left in the trial: " + Data.TrialImgLeft;
+        }
+
+        private void MainForm_FormClosing(Object sender, FormClosingEventArgs e)
+        {
+            StructWorker.Write(Data, DataFile);
         }
 
         private void MainForm_Load(Object sender, EventArgs e)
@@ -66,9 +90,10 @@ namespace SoltaTra
             using (ImageSettings Settings = new ImageSettings())
             {
                 Settings.ShowDialog(this);
-                if (Settings.Exit)
+                if (Settings.Exit && !Optimize(GetLevel(Settings)))
                 {
-                    Optimize(GetLevel(Settings));
+                    MessageBox.Show("No images are left in the trial. Buy the full version to optimize more.");
+                    ProcessWorker.OpenURL(BuyURL);
                 }
             }
         }
@@ -81,13 +106,22 @@ namespace SoltaTra
             return 90;
         }
 
-        internal void Optimize(int CompressLevel)
+        /// <summary>
+        /// Returns false when the trial stopped the run.
+        /// </summary>
+        internal Boolean Optimize(int CompressLevel)
         {
+            Boolean Stopped = false;
             foreach (ListViewItem Item in FilesList.Items)
             {
                 if (Item.ImageIndex == 1)
                 {
                     continue;
+                }
+                if (!Licensed && Data.TrialImgLeft == 0)
+                {
+                    Stopped = true;
+                    break;
                 }
                 string Input = (string)Item.Tag;
                 string Output = GetOutput(Input);
@@ -112,7 +146,52 @@ namespace SoltaTra
                 long NewSize = new FileInfo(Output).Length;
                 Item.SubItems[2].Text = SizeFormat.Get(NewSize) + " (" + (OldSize - NewSize) * 100 / OldSize + "% saved)";
                 Item.ImageIndex = 1;
+                if (!Licensed)
+                {
+                    Data.TrialImgLeft--;
+                }
             }
+            StructWorker.Write(Data, DataFile);
+            ShowTrial();
+            return !Stopped;
+        }
+
+        private void ActivateClick(Object sender, EventArgs e)
+        {
+            MessageBox.Show(Activate(KeyBox.Text));
+        }
+
+        internal string Activate(string Text)
+        {
+            Int32 Key;
+            if (!Int32.TryParse(Text, out Key) || Key <= 0)
+            {
+                return "Enter the key as a positive whole number.";
+            }
+            string Answer;
+            try
+            {
+                Answer = ServerWorker.RequestToServer(ActivationURL, Key, HardwareInfo.GetID());
+            }
+            catch (WebException)
+            {
+                return "The activation server can't be reached. Check your connection and try again.";
+            }
+            if (Answer.Trim() != "OK")
+            {
+                return "This key is not valid.";
+            }
+            Data.UnlimitedKey = Key;
+            Data.KeyActivationDate = DateTime.Now;
+            IO.Write(Key.ToString());
+            StructWorker.Write(Data, DataFile);
+            ShowTrial();
+            return "Thank you! ImgOptim is activated.";
+        }
+
+        private void PricingClick(Object sender, EventArgs e)
+        {
+            ProcessWorker.OpenURL(BuyURL);
         }
 
         private static string GetOutput(string Input)

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using SoltaTra;
 using SoltaTra.Helpers;
@@ -5,7 +8,7 @@ using Xunit;
 
 namespace ImgOptim.Tests
 {
-    public class RulesTests
+    public class RulesTests : TempHome
     {
         [Theory]
         [InlineData(1023L, "1023 B")]
@@ -34,6 +37,37 @@ namespace ImgOptim.Tests
                 Assert.False(Settings.Visible);
                 Assert.Equal(Level, MainForm.GetLevel(Settings));
             }
+        }
+    
+        [Serializable]
+        private struct Other
+        {
+            internal int TrialImgLeft;
+        }
+
+        [Fact]
+        public void StructWorkerReadsBackItsDataAndNoOtherType()
+        {
+            string FileName = Path.Combine(Dir, "data");
+            StructWorker.Write(new SoltaTraData { TrialImgLeft = 17, LastFolder = "pics" }, FileName);
+            SoltaTraData Data = new SoltaTraData();
+            StructWorker.Read(ref Data, FileName);
+            Assert.Equal(17, Data.TrialImgLeft);
+            Assert.Equal("pics", Data.LastFolder);
+            using (FileStream Stream = File.Create(FileName))
+            {
+                new BinaryFormatter().Serialize(Stream, new Other { TrialImgLeft = 99 });
+            }
+            StructWorker.Read(ref Data, FileName);
+            Assert.Equal(17, Data.TrialImgLeft);
+        }
+
+        [Fact]
+        public void KeyFileIsEncryptedAndReadBack()
+        {
+            IO.Write("123456");
+            Assert.DoesNotContain("123456", File.ReadAllText(Path.Combine(Dir, "SoltaTra Cleaner Software", "ImgOptimSav")));
+            Assert.Equal("123456", IO.Read());
         }
     }
 }

@@ -3,32 +3,26 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
 using System.Windows.Forms;
 using SoltaTra;
+using SoltaTra.Helpers;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ImgOptim.Tests
 {
-    public class OptimizeTests : IDisposable
+    public class MainFormTests : TempHome
     {
-        internal readonly string Dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-
-        public OptimizeTests()
-        {
-            Directory.CreateDirectory(Dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(Dir, true);
-        }
-
         /// <summary>
         /// A 200x200 gradient with random noise; more noise needs more colours.
         /// </summary>
-        internal string MakeImage(string Name, ImageFormat Format, int Noise)
+        private string MakeImage(string Name, ImageFormat Format, int Noise)
         {
             string FileName = Path.Combine(Dir, Name);
             Random Random = new Random(1);
@@ -44,7 +38,7 @@ namespace ImgOptim.Tests
             return FileName;
         }
 
-        internal static string Output(string Input)
+        private static string Output(string Input)
         {
             return Path.Combine(Path.GetDirectoryName(Input), "Optimized", Path.GetFileName(Input));
         }
@@ -105,6 +99,70 @@ namespace ImgOptim.Tests
                 Assert.Equal(0, Form.FilesList.Items[0].ImageIndex);
                 Assert.NotEqual(string.Empty, Form.FilesList.Items[0].SubItems[2].Text);
                 Assert.Equal(1, Form.FilesList.Items[1].ImageIndex);
+            }
+        }
+    
+        [Fact]
+        public void TrialCountsDownKeptAcrossStartsAndStopsAtZero()
+        {
+            string[] Jpegs = { MakeImage("a.jpg", ImageFormat.Jpeg, 16), MakeImage("b.jpg", ImageFormat.Jpeg, 16) };
+            using (MainForm Form = new MainForm())
+            {
+                Assert.Equal(20, Form.Data.TrialImgLeft);
+                Form.Data.TrialImgLeft = 1;
+                // A key in the data file with no key file to agree with it licenses nothing.
+                Form.Data.UnlimitedKey = 7;
+                Form.AddImages(Jpegs);
+                Assert.False(Form.Optimize(60));
+                Assert.Equal(1, Form.FilesList.Items[0].ImageIndex);
+                Assert.Equal(0, Form.FilesList.Items[1].ImageIndex);
+                Assert.False(File.Exists(Output(Jpegs[1])));
+            }
+            using (MainForm Form = new MainForm())
+            {
+                Assert.Equal(0, Form.Data.TrialImgLeft);
+            }
+        }
+
+        [Fact]
+        public void RefusedOrUnreachableActivationLeavesTheTrial()
+        {
+            TcpListener Probe = new TcpListener(IPAddress.Loopback, 0);
+            Probe.Start();
+            string Url = "http://127.0.0.1:" + ((IPEndPoint)Probe.LocalEndpoint).Port + "/";
+            Probe.Stop();
+            string ActivationURL = MainForm.ActivationURL;
+            MainForm.ActivationURL = Url;
+            try
+            {
+                using (HttpListener Listener = new HttpListener())
+                using (MainForm Form = new MainForm())
+                {
+                    Assert.Contains("positive", Form.Activate("abc"));
+                    Assert.Contains("positive", Form.Activate("0"));
+                    Listener.Prefixes.Add(Url);
+                    Listener.Start();
+                    Task<string> Body = Task.Run(() =>
+                    {
+                        HttpListenerContext Context = Listener.GetContext();
+                        string Received = new StreamReader(Context.Request.InputStream).ReadToEnd();
+                        byte[] Answer = Encoding.UTF8.GetBytes("INVALID");
+                        Context.Response.OutputStream.Write(Answer, 0, Answer.Length);
+                        Context.Response.Close();
+                        return Received;
+                    });
+                    Assert.Contains("not valid", Form.Activate("42"));
+                    Assert.Equal("key=" + HttpUtility.UrlEncode("42" + HardwareInfo.GetID()), Body.Result);
+                    Listener.Stop();
+                    Assert.Contains("can't be reached", Form.Activate("42"));
+                    Assert.False(Form.Licensed);
+                    Assert.Equal(0, Form.Data.UnlimitedKey);
+                    Assert.Equal(20, Form.Data.TrialImgLeft);
+                }
+            }
+            finally
+            {
+                MainForm.ActivationURL = ActivationURL;
             }
         }
     }
