@@ -33,9 +33,24 @@ namespace SoltaTra
             this.ActivateButton = new MaterialSkin.Controls.MaterialRaisedButton();
             this.TrialLabel = new System.Windows.Forms.Label();
             this.PricingBox = new System.Windows.Forms.PictureBox();
+            this.BrightnessLabel = new System.Windows.Forms.Label();
+            this.BrightnessBar = new System.Windows.Forms.TrackBar();
+            this.ContrastLabel = new System.Windows.Forms.Label();
+            this.ContrastBar = new System.Windows.Forms.TrackBar();
+            this.RedLabel = new System.Windows.Forms.Label();
+            this.RedBar = new System.Windows.Forms.TrackBar();
+            this.GreenLabel = new System.Windows.Forms.Label();
+            this.GreenBar = new System.Windows.Forms.TrackBar();
+            this.BlueLabel = new System.Windows.Forms.Label();
+            this.BlueBar = new System.Windows.Forms.TrackBar();
             this.Footer = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BrightnessBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ContrastBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RedBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GreenBar)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BlueBar)).BeginInit();
             this.SuspendLayout();
             // 
             // FilesList
@@ -151,12 +166,107 @@ namespace SoltaTra
             this.PricingBox.TabStop = false;
             this.PricingBox.Click += new System.EventHandler(this.PricingClick);
             // 
+            // BrightnessLabel
+            // 
+            this.BrightnessLabel.AutoSize = true;
+            this.BrightnessLabel.BackColor = System.Drawing.Color.Transparent;
+            this.BrightnessLabel.Location = new System.Drawing.Point(512, 12);
+            this.BrightnessLabel.Name = "BrightnessLabel";
+            this.BrightnessLabel.Size = new System.Drawing.Size(56, 13);
+            this.BrightnessLabel.Text = "Brightness";
+            // 
+            // BrightnessBar
+            // 
+            this.BrightnessBar.Location = new System.Drawing.Point(510, 28);
+            this.BrightnessBar.Maximum = 100;
+            this.BrightnessBar.Minimum = -100;
+            this.BrightnessBar.Name = "BrightnessBar";
+            this.BrightnessBar.Size = new System.Drawing.Size(230, 45);
+            this.BrightnessBar.TabIndex = 5;
+            this.BrightnessBar.TickFrequency = 20;
+            // 
+            // ContrastLabel
+            // 
+            this.ContrastLabel.AutoSize = true;
+            this.ContrastLabel.BackColor = System.Drawing.Color.Transparent;
+            this.ContrastLabel.Location = new System.Drawing.Point(512, 72);
+            this.ContrastLabel.Name = "ContrastLabel";
+            this.ContrastLabel.Size = new System.Drawing.Size(56, 13);
+            this.ContrastLabel.Text = "Contrast";
+            // 
+            // ContrastBar
+            // 
+            this.ContrastBar.Location = new System.Drawing.Point(510, 88);
+            this.ContrastBar.Maximum = 100;
+            this.ContrastBar.Minimum = -100;
+            this.ContrastBar.Name = "ContrastBar";
+            this.ContrastBar.Size = new System.Drawing.Size(230, 45);
+            this.ContrastBar.TabIndex = 6;
+            this.ContrastBar.TickFrequency = 20;
+            // 
+            // RedLabel
+            // 
+            this.RedLabel.AutoSize = true;
+            this.RedLabel.BackColor = System.Drawing.Color.Transparent;
+            this.RedLabel.Location = new System.Drawing.Point(512, 132);
+            this.RedLabel.Name = "RedLabel";
+            this.RedLabel.Size = new System.Drawing.Size(56, 13);
+            this.RedLabel.Text = "Red";
+            // 
+            // RedBar
+            // 
+            this.RedBar.Location = new System.Drawing.Point(510, 148);
+            this.RedBar.Maximum = 100;
+            this.RedBar.Minimum = -100;
+            this.RedBar.Name = "RedBar";
+            this.RedBar.Size = new System.Drawing.Size(230, 45);
+            this.RedBar.TabIndex = 7;
+            this.RedBar.TickFrequency = 20;
+            // 
+            // GreenLabel
+            // 
+            this.GreenLabel.AutoSize = true;
+            this.GreenLabel.BackColor = System.Drawing.Color.Transparent;
+            this.GreenLabel.Location = new System.Drawing.Point(512, 192);
+            this.GreenLabel.Name = "GreenLabel";
+            this.GreenLabel.Size = new System.Drawing.Size(56, 13);
+            this.GreenLabel.Text = "Green";
+            // 
+            // GreenBar
+            // 
+            this.GreenBar.Location = new System.Drawing.Point(510, 208);
+            this.GreenBar.Maximum = 100;
+            this.GreenBar.Minimum = -100;
+            this.GreenBar.Name = "GreenBar";
+            this.GreenBar.Size = new System.Drawing.Size(230, 45);
+            this.GreenBar.TabIndex = 8;
+            this.GreenBar.TickFrequency = 20;
+            // 
+            // BlueLabel
+            // 
+            this.BlueLabel.AutoSize = true;
+            this.BlueLabel.BackColor = System.Drawing.Color.Transparent;
+            this.BlueLabel.Location = new System.Drawing.Point(512, 252);
+            this.BlueLabel.Name = "BlueLabel";
+            this.BlueLabel.Size = new System.Drawing.Size(56, 13);
+            this.BlueLabel.Text = "Blue";
+            // 
+            // BlueBar
+            // 
+            this.BlueBar.Location = new System.Drawing.Point(510, 268);
+            this.BlueBar.Maximum = 100;
+            this.BlueBar.Minimum = -100;
+            this.BlueBar.Name = "BlueBar";
+            this.BlueBar.Size = new System.Drawing.Size(230, 45);
+            this.BlueBar.TabIndex = 9;
+            this.BlueBar.TickFrequency = 20;
+            // 
             // Footer
             // 
             this.Footer.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Footer.Image = global::SoltaTra.Properties.Resources.footer;
             this.Footer.Name = "Footer";
-            this.Footer.Size = new System.Drawing.Size(504, 20);
+            this.Footer.Size = new System.Drawing.Size(752, 20);
             this.Footer.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.Footer.TabStop = false;
             // 
@@ -165,8 +275,18 @@ namespace SoltaTra
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::SoltaTra.Properties.Resources.back;
-            this.ClientSize = new System.Drawing.Size(504, 466);
+            this.ClientSize = new System.Drawing.Size(752, 466);
             this.Controls.Add(this.Footer);
+            this.Controls.Add(this.BrightnessBar);
+            this.Controls.Add(this.BrightnessLabel);
+            this.Controls.Add(this.ContrastBar);
+            this.Controls.Add(this.ContrastLabel);
+            this.Controls.Add(this.RedBar);
+            this.Controls.Add(this.RedLabel);
+            this.Controls.Add(this.GreenBar);
+            this.Controls.Add(this.GreenLabel);
+            this.Controls.Add(this.BlueBar);
+            this.Controls.Add(this.BlueLabel);
             this.Controls.Add(this.PricingBox);
             this.Controls.Add(this.TrialLabel);
             this.Controls.Add(this.ActivateButton);
@@ -184,6 +304,11 @@ namespace SoltaTra
             this.Load += new System.EventHandler(this.MainForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BrightnessBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ContrastBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RedBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.GreenBar)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BlueBar)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -200,6 +325,16 @@ namespace SoltaTra
         MaterialRaisedButton ActivateButton;
         Label TrialLabel;
         PictureBox PricingBox;
+        Label BrightnessLabel;
+        internal TrackBar BrightnessBar;
+        Label ContrastLabel;
+        internal TrackBar ContrastBar;
+        Label RedLabel;
+        internal TrackBar RedBar;
+        Label GreenLabel;
+        internal TrackBar GreenBar;
+        Label BlueLabel;
+        internal TrackBar BlueBar;
         PictureBox Footer;
 
     }

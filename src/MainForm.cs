@@ -1,10 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
 using MaterialSkin;
 using MaterialSkin.Controls;
+using SoltaTra.Filters;
 using SoltaTra.Helpers;
 using SoltaTra.ImgOptim;
 
@@ -131,6 +133,17 @@ namespace SoltaTra
                     if (Path.GetExtension(Input).ToLower() == ".png")
                     {
                         CallOptimizie.Png(Input, Output, CompressLevel);
+                    }
+                    else if (BrightnessBar.Value != 0 || ContrastBar.Value != 0 || RedBar.Value != 0 || GreenBar.Value != 0 || BlueBar.Value != 0)
+                    {
+                        using (Image Original = Image.FromFile(Input))
+                        using (Bitmap bmp = new Bitmap(Original))
+                        {
+                            BitmapFilter.Brightness(bmp, BrightnessBar.Value);
+                            BitmapFilter.Contrast(bmp, ContrastBar.Value);
+                            BitmapFilter.Color(bmp, RedBar.Value, GreenBar.Value, BlueBar.Value);
+                            CallOptimizie.Jpeg(Input, Output, bmp, CompressLevel);
+                        }
                     }
                     else
                     {

@@ -103,6 +103,46 @@ namespace ImgOptim.Tests
         }
     
         [Fact]
+        public void AdjustedJpegComesOutBrighterOrRedder()
+        {
+            string[] Greys = { "plain.jpg", "bright.jpg", "red.jpg" };
+            foreach (string Name in Greys)
+            {
+                using (Bitmap Image = new Bitmap(32, 32))
+                {
+                    using (Graphics Graphics = Graphics.FromImage(Image))
+                    {
+                        Graphics.Clear(Color.Gray);
+                    }
+                    Image.Save(Path.Combine(Dir, Name), ImageFormat.Jpeg);
+                }
+            }
+            using (MainForm Form = new MainForm())
+            {
+                Form.AddImages(new[] { Path.Combine(Dir, Greys[0]) });
+                Form.Optimize(90);
+                Form.BrightnessBar.Value = 50;
+                Form.AddImages(new[] { Path.Combine(Dir, Greys[1]) });
+                Form.Optimize(90);
+                Form.BrightnessBar.Value = 0;
+                Form.RedBar.Value = 100;
+                Form.AddImages(new[] { Path.Combine(Dir, Greys[2]) });
+                Form.Optimize(90);
+            }
+            Color[] Results = Greys.Select(Name =>
+            {
+                using (Bitmap Result = new Bitmap(Output(Path.Combine(Dir, Name))))
+                {
+                    return Result.GetPixel(16, 16);
+                }
+            }).ToArray();
+            Assert.InRange(Results[0].R, 120, 136);
+            Assert.InRange(Results[1].G - Results[0].G, 40, 60);
+            Assert.InRange(Results[2].R - Results[0].R, 40, 60);
+            Assert.InRange(Results[2].G - Results[0].G, -8, 8);
+        }
+
+        [Fact]
         public void TrialCountsDownKeptAcrossStartsAndStopsAtZero()
         {
             string[] Jpegs = { MakeImage("a.jpg", ImageFormat.Jpeg, 16), MakeImage("b.jpg", ImageFormat.Jpeg, 16) };

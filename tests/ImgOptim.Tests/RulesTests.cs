@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using SoltaTra;
+using SoltaTra.Filters;
 using SoltaTra.Helpers;
 using Xunit;
 
@@ -39,6 +42,28 @@ namespace ImgOptim.Tests
             }
         }
     
+        private static Color Filtered(Color Pixel, Action<Bitmap> Filter)
+        {
+            // 24 bits a pixel, as a JPEG loads.
+            using (Bitmap Image = new Bitmap(1, 1, PixelFormat.Format24bppRgb))
+            {
+                Image.SetPixel(0, 0, Pixel);
+                Filter(Image);
+                return Image.GetPixel(0, 0);
+            }
+        }
+
+        [Fact]
+        public void FiltersChangeTheirBytesAndClampAt0And255()
+        {
+            Color Pixel = Color.FromArgb(250, 128, 5);
+            Assert.Equal(Color.FromArgb(255, 178, 55), Filtered(Pixel, Image => BitmapFilter.Brightness(Image, 50)));
+            Assert.Equal(Color.FromArgb(200, 78, 0), Filtered(Pixel, Image => BitmapFilter.Brightness(Image, -50)));
+            Assert.Equal(Color.FromArgb(255, 129, 0), Filtered(Pixel, Image => BitmapFilter.Contrast(Image, 100)));
+            Assert.Equal(Color.FromArgb(255, 78, 5), Filtered(Pixel, Image => BitmapFilter.Color(Image, 100, -100, 0)));
+            Assert.Equal(Color.FromArgb(250, 128, 55), Filtered(Pixel, Image => BitmapFilter.Color(Image, 0, 0, 100)));
+        }
+
         [Serializable]
         private struct Other
         {
