@@ -15,6 +15,7 @@ namespace SoltaTra
         internal ImageSettings()
         {
             InitializeComponent();
+            Localization.FormLocalizer.load_resources(this);
 
             var skinManager = MaterialSkinManager.Instance;
             skinManager.AddFormToManage(this);

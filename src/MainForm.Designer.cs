@@ -43,9 +43,18 @@ namespace SoltaTra
             this.GreenBar = new System.Windows.Forms.TrackBar();
             this.BlueLabel = new System.Windows.Forms.Label();
             this.BlueBar = new System.Windows.Forms.TrackBar();
+            this.ShowButton = new MaterialSkin.Controls.MaterialRaisedButton();
+            this.CleanerBox = new System.Windows.Forms.PictureBox();
+            this.RegCleanerBox = new System.Windows.Forms.PictureBox();
+            this.SysInfoBox = new System.Windows.Forms.PictureBox();
+            this.EncryptorBox = new System.Windows.Forms.PictureBox();
             this.Footer = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CleanerBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RegCleanerBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SysInfoBox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.EncryptorBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.BrightnessBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ContrastBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RedBar)).BeginInit();
@@ -69,6 +78,7 @@ namespace SoltaTra
             this.FilesList.TabIndex = 0;
             this.FilesList.UseCompatibleStateImageBehavior = false;
             this.FilesList.View = System.Windows.Forms.View.Details;
+            this.FilesList.DoubleClick += new System.EventHandler(this.FilesListDoubleClick);
             // 
             // NameColumn
             // 
@@ -261,6 +271,70 @@ namespace SoltaTra
             this.BlueBar.TabIndex = 9;
             this.BlueBar.TickFrequency = 20;
             // 
+            // ShowButton
+            // 
+            this.ShowButton.AutoSize = true;
+            this.ShowButton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ShowButton.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.ShowButton.Depth = 0;
+            this.ShowButton.Icon = null;
+            this.ShowButton.Location = new System.Drawing.Point(258, 324);
+            this.ShowButton.MouseState = MaterialSkin.MouseState.HOVER;
+            this.ShowButton.Name = "ShowButton";
+            this.ShowButton.Primary = true;
+            this.ShowButton.Size = new System.Drawing.Size(130, 36);
+            this.ShowButton.TabIndex = 10;
+            this.ShowButton.Text = "SHOW IN FOLDER";
+            this.ShowButton.Click += new System.EventHandler(this.ShowClick);
+            // 
+            // CleanerBox
+            // 
+            this.CleanerBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.CleanerBox.Image = global::SoltaTra.Properties.Resources.BoxBBC;
+            this.CleanerBox.Location = new System.Drawing.Point(512, 374);
+            this.CleanerBox.Name = "CleanerBox";
+            this.CleanerBox.Size = new System.Drawing.Size(52, 60);
+            this.CleanerBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.CleanerBox.TabStop = false;
+            this.CleanerBox.Tag = "http://www.vendor.example/SoltaTraCleaner";
+            this.CleanerBox.Click += new System.EventHandler(this.ProductClick);
+            // 
+            // RegCleanerBox
+            // 
+            this.RegCleanerBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.RegCleanerBox.Image = global::SoltaTra.Properties.Resources.BoxReg;
+            this.RegCleanerBox.Location = new System.Drawing.Point(570, 374);
+            this.RegCleanerBox.Name = "RegCleanerBox";
+            this.RegCleanerBox.Size = new System.Drawing.Size(52, 60);
+            this.RegCleanerBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.RegCleanerBox.TabStop = false;
+            this.RegCleanerBox.Tag = "http://www.vendor.example/SoltaTraRegistryCleaner";
+            this.RegCleanerBox.Click += new System.EventHandler(this.ProductClick);
+            // 
+            // SysInfoBox
+            // 
+            this.SysInfoBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.SysInfoBox.Image = global::SoltaTra.Properties.Resources.SysInfoBox;
+            this.SysInfoBox.Location = new System.Drawing.Point(628, 374);
+            this.SysInfoBox.Name = "SysInfoBox";
+            this.SysInfoBox.Size = new System.Drawing.Size(52, 60);
+            this.SysInfoBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.SysInfoBox.TabStop = false;
+            this.SysInfoBox.Tag = "http://www.vendor.example/SoltaTraSystemInfo";
+            this.SysInfoBox.Click += new System.EventHandler(this.ProductClick);
+            // 
+            // EncryptorBox
+            // 
+            this.EncryptorBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.EncryptorBox.Image = global::SoltaTra.Properties.Resources.PerfectoEncryptorSmall;
+            this.EncryptorBox.Location = new System.Drawing.Point(686, 374);
+            this.EncryptorBox.Name = "EncryptorBox";
+            this.EncryptorBox.Size = new System.Drawing.Size(52, 60);
+            this.EncryptorBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.EncryptorBox.TabStop = false;
+            this.EncryptorBox.Tag = "http://www.vendor.example/PerfectoEncryptor";
+            this.EncryptorBox.Click += new System.EventHandler(this.ProductClick);
+            // 
             // Footer
             // 
             this.Footer.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -277,6 +351,11 @@ namespace SoltaTra
             this.BackgroundImage = global::SoltaTra.Properties.Resources.back;
             this.ClientSize = new System.Drawing.Size(752, 466);
             this.Controls.Add(this.Footer);
+            this.Controls.Add(this.ShowButton);
+            this.Controls.Add(this.CleanerBox);
+            this.Controls.Add(this.RegCleanerBox);
+            this.Controls.Add(this.SysInfoBox);
+            this.Controls.Add(this.EncryptorBox);
             this.Controls.Add(this.BrightnessBar);
             this.Controls.Add(this.BrightnessLabel);
             this.Controls.Add(this.ContrastBar);
@@ -304,6 +383,10 @@ namespace SoltaTra
             this.Load += new System.EventHandler(this.MainForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PricingBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Footer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.CleanerBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RegCleanerBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SysInfoBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.EncryptorBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.BrightnessBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ContrastBar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.RedBar)).EndInit();
@@ -335,6 +418,11 @@ namespace SoltaTra
         internal TrackBar GreenBar;
         Label BlueLabel;
         internal TrackBar BlueBar;
+        MaterialRaisedButton ShowButton;
+        internal PictureBox CleanerBox;
+        internal PictureBox RegCleanerBox;
+        internal PictureBox SysInfoBox;
+        internal PictureBox EncryptorBox;
         PictureBox Footer;
 
     }

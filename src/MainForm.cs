@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using Localization;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using SoltaTra.Filters;
@@ -29,6 +30,7 @@ namespace SoltaTra
         internal MainForm()
         {
             InitializeComponent();
+            FormLocalizer.load_resources(this);
 
             var skinManager = MaterialSkinManager.Instance;
             skinManager.AddFormToManage(this);
@@ -39,6 +41,11 @@ namespace SoltaTra
             Data.TrialImgLeft = 20;
             StructWorker.Read(ref Data, DataFile);
             ShowTrial();
+
+            CleanerBox.Visible = ProductInstalled.CleanerIsInstalled() == 0;
+            RegCleanerBox.Visible = ProductInstalled.RegCleanerIsInstalled() == 0;
+            SysInfoBox.Visible = ProductInstalled.SysInfoIsInstalled() == 0;
+            EncryptorBox.Visible = ProductInstalled.PerfectoEncryptorIsInstalled() == 0;
         }
 
         private void ShowTrial()
@@ -205,6 +212,24 @@ namespace SoltaTra
         private void PricingClick(Object sender, EventArgs e)
         {
             ProcessWorker.OpenURL(BuyURL);
+        }
+
+        private void ProductClick(Object sender, EventArgs e)
+        {
+            ProcessWorker.OpenURL((string)((Control)sender).Tag);
+        }
+
+        private void FilesListDoubleClick(Object sender, EventArgs e)
+        {
+            ProcessWorker.OpenFile(GetOutput((string)FilesList.SelectedItems[0].Tag));
+        }
+
+        private void ShowClick(Object sender, EventArgs e)
+        {
+            if (FilesList.SelectedItems.Count > 0)
+            {
+                ProcessWorker.RunExplorer(GetOutput((string)FilesList.SelectedItems[0].Tag));
+            }
         }
 
         private static string GetOutput(string Input)

@@ -1,11 +1,13 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
@@ -203,6 +205,54 @@ namespace ImgOptim.Tests
             finally
             {
                 MainForm.ActivationURL = ActivationURL;
+            }
+        }
+    
+        [Fact]
+        public void InstalledProductIsNotOffered()
+        {
+            // Mono's Program Files folder is "", so ProductInstalled looks from the root.
+            string Folder = "/Perfecto Encryptor";
+            Directory.CreateDirectory(Folder);
+            File.WriteAllText(Path.Combine(Folder, "PerfectoEncryptor.exe"), string.Empty);
+            try
+            {
+                using (MainForm Form = new MainForm())
+                {
+                    Form.Show();
+                    Assert.False(Form.EncryptorBox.Visible);
+                    Assert.True(Form.CleanerBox.Visible);
+                }
+            }
+            finally
+            {
+                Directory.Delete(Folder, true);
+            }
+        }
+
+        [Fact]
+        public void FormsShowGermanUnderTheGermanCulture()
+        {
+            CultureInfo Culture = Thread.CurrentThread.CurrentCulture;
+            CultureInfo UICulture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+            try
+            {
+                using (MainForm Form = new MainForm())
+                {
+                    Assert.Equal("OPTIMIEREN", Form.Controls["OptimizeButton"].Text);
+                    Assert.Equal("Größe", Form.FilesList.Columns[1].Text);
+                }
+                using (ImageSettings Settings = new ImageSettings())
+                {
+                    Assert.Equal("Optimierungseinstellungen", Settings.Text);
+                    Assert.Equal("Hohe Optimierung", Settings.HighBtn.Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = Culture;
+                Thread.CurrentThread.CurrentUICulture = UICulture;
             }
         }
     }
