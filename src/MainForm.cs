@@ -120,6 +120,7 @@ namespace SoltaTra
         /// </summary>
         internal Boolean Optimize(int CompressLevel)
         {
+            Boolean Unlimited = Licensed;
             Boolean Stopped = false;
             foreach (ListViewItem Item in FilesList.Items)
             {
@@ -127,7 +128,7 @@ namespace SoltaTra
                 {
                     continue;
                 }
-                if (!Licensed && Data.TrialImgLeft == 0)
+                if (!Unlimited && Data.TrialImgLeft == 0)
                 {
                     Stopped = true;
                     break;
@@ -166,7 +167,7 @@ namespace SoltaTra
                 long NewSize = new FileInfo(Output).Length;
                 Item.SubItems[2].Text = SizeFormat.Get(NewSize) + " (" + (OldSize - NewSize) * 100 / OldSize + "% saved)";
                 Item.ImageIndex = 1;
-                if (!Licensed)
+                if (!Unlimited)
                 {
                     Data.TrialImgLeft--;
                 }
