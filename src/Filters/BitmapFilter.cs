@@ -22,7 +22,8 @@ namespace SoltaTra.Filters
             {
                 for (int x = 0; x < nWidth; ++x)
                 {
-                    nVal = (int)(*p) + nBrightness;
+                    // Byte 3 of each pixel is alpha and is left as it is.
+                    nVal = (int)(*p) + (x % 4 == 3 ? 0 : nBrightness);
                     if (nVal < 0) nVal = 0;
                     if (nVal > 255) nVal = 255;
                     *p = (byte)nVal;
