@@ -38,7 +38,7 @@ namespace SoltaTra
           {
             this.Opacity = currentStep / 100;
             currentStep += 5;
-            if (currentStep >= 100)
+            if (currentStep > 100)
             {
               timer.Stop();
               timer.Dispose();
