@@ -15,8 +15,7 @@ namespace SoltaTra.Helpers
         string License = AppDomain.CurrentDomain.BaseDirectory + "LicenseAgreements.txt";
         try
         {
-          FileVersionInfo fileVersionMB = FileVersionInfo.GetVersionInfo(AUName);
-          string Version = fileVersionMB.ProductVersion;
+          string Version = File.Exists(AUName) ? FileVersionInfo.GetVersionInfo(AUName).ProductVersion : string.Empty;
           using (WebClient web = new WebClient())
           {
             web.Timeout = 5000;
