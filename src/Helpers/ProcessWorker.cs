@@ -42,11 +42,13 @@ namespace SoltaTra.Helpers
         }
         internal static void RunProcessWithArgs(string Path, string Args)
         {
-            Process Proc = new Process();
-            Proc.StartInfo = new ProcessStartInfo(Path);
-            // Args is wrapped in quotes so it reaches the program as one argument.
-            Proc.StartInfo.Arguments = "\"" + Args + "\"";
-            Proc.Start();
+            using (Process Proc = new Process())
+            {
+                Proc.StartInfo = new ProcessStartInfo(Path);
+                // Args is wrapped in quotes so it reaches the program as one argument.
+                Proc.StartInfo.Arguments = "\"" + Args + "\"";
+                Proc.Start();
+            }
         }
         /// <summary>
         /// Tries the shell association first, then the registry browser, then Internet Explorer
@@ -103,10 +105,16 @@ namespace SoltaTra.Helpers
                         // c:\b\b.exe.
                         browserPath = browserPath.Substring(0, browserPath.LastIndexOf(".exe") + 4);
                     }
-                    key.Close();
                 }
             }
             catch { }
+            finally
+            {
+                if (key != null)
+                {
+                    key.Close();
+                }
+            }
             return browserPath;
         }
     }

@@ -10,12 +10,14 @@ namespace SoltaTra.Helpers
     {
       try
       {
-        RegistryKey rk = Registry.LocalMachine.OpenSubKey(path);
-        if (rk == null)
+        using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(path))
         {
-          return string.Empty;
+          if (rk == null)
+          {
+            return string.Empty;
+          }
+          return rk.GetValue(key).ToString();
         }
-        return rk.GetValue(key).ToString();
       }
       catch { return string.Empty; }
     }
