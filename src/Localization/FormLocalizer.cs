@@ -39,7 +39,7 @@ namespace Localization
                     Type type = oTargetForm.GetType();
                     MethodInfo method = null;
 
-                    CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                    CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
                     // E.g. SoltaTra.MainForm.de-DE.resources. Only the exact culture name is
                     // tried, then the neutral file; a parent culture such as de is not.
                     string manifest_name = type.FullName + "." + culture.Name + ".resources";
@@ -61,6 +61,7 @@ namespace Localization
                     while (dict_resource_enumerator.MoveNext()) {
                         htResourceEntries.Add(dict_resource_enumerator.Key, dict_resource_enumerator.Value);
                     }
+                    res_resource_set.Close();
                     if (htResourceEntries.Count == 0) {
                         return;
                     }
@@ -224,10 +225,9 @@ namespace Localization
                     // -----------------------------------------------------------------
                     if (htResourceEntries.ContainsKey("$this.AutoScaleDimensions")) {
                         object oAutoScaleDimensions = res_resource_manager.GetObject("$this.AutoScaleDimensions");
-                        // Stored as a Size and converted to SizeF; the target is assumed to be a
-                        // ContainerControl.
-                        if (oAutoScaleDimensions is Size) {
-                            ((ContainerControl)oTargetForm).AutoScaleDimensions = new SizeF(((Size)oAutoScaleDimensions).Width, (float)(((Size)oAutoScaleDimensions)).Height);
+                        // Stored as a SizeF; the target is assumed to be a ContainerControl.
+                        if (oAutoScaleDimensions is SizeF) {
+                            ((ContainerControl)oTargetForm).AutoScaleDimensions = (SizeF)oAutoScaleDimensions;
                         }
                     }
                     // -----------------------------------------------------------------
