@@ -142,13 +142,6 @@ namespace ImgOptim.Tests
             Assert.InRange(Results[1].G - Results[0].G, 40, 60);
             Assert.InRange(Results[2].R - Results[0].R, 40, 60);
             Assert.InRange(Results[2].G - Results[0].G, -8, 8);
-            // A JPEG drops alpha on saving; a 32-bit bitmap keeps it opaque when darkened.
-            using (Bitmap Pixel = new Bitmap(1, 1))
-            {
-                Pixel.SetPixel(0, 0, Color.Gray);
-                SoltaTra.Filters.BitmapFilter.Brightness(Pixel, -50);
-                Assert.Equal(Color.FromArgb(255, 78, 78, 78), Pixel.GetPixel(0, 0));
-            }
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
@@ -44,8 +43,8 @@ namespace ImgOptim.Tests
     
         private static Color Filtered(Color Pixel, Action<Bitmap> Filter)
         {
-            // 24 bits a pixel, as a JPEG loads.
-            using (Bitmap Image = new Bitmap(1, 1, PixelFormat.Format24bppRgb))
+            // 32-bit ARGB, as the main window copies an image before adjusting it; the alpha must stay 255.
+            using (Bitmap Image = new Bitmap(1, 1))
             {
                 Image.SetPixel(0, 0, Pixel);
                 Filter(Image);
