@@ -47,13 +47,13 @@ namespace SoltaTra.ImgOptim
 
     private static void CompJPEG(string File, string FileOut, int CompressLevel)
     {
-      using (FileStream image = new System.IO.FileStream(File, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+      using (FileStream stream = new System.IO.FileStream(File, System.IO.FileMode.Open, System.IO.FileAccess.Read))
       {
-        using (Image video = Image.FromStream(image, true))
+        using (Image image = Image.FromStream(stream, true))
         {
           EncoderParameters Param = new EncoderParameters(1);
           Param.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, CompressLevel);
-          video.Save(FileOut, GetImageEncoder.GetEncoder(ImageFormat.Jpeg), Param);
+          image.Save(FileOut, GetImageEncoder.GetEncoder(ImageFormat.Jpeg), Param);
         }
       }
     }
