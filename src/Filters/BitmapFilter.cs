@@ -49,8 +49,8 @@ namespace SoltaTra.Filters
             {
                 for (int x = 0; x < b.Width; ++x)
                 {
-                    byte red = *p;
-                    byte blue = *(p + 1);
+                    byte blue = *p;
+                    byte green = *(p + 1);
                     pixel = *(p + 2) / 255.0;
                     pixel -= 0.5;
                     pixel *= contrast;
@@ -59,7 +59,7 @@ namespace SoltaTra.Filters
                     if (pixel < 0) pixel = 0;
                     if (pixel > 255) pixel = 255;
                     *(p + 2) = (byte)pixel;
-                    pixel = blue / 255.0;
+                    pixel = green / 255.0;
                     pixel -= 0.5;
                     pixel *= contrast;
                     pixel += 0.5;
@@ -67,7 +67,7 @@ namespace SoltaTra.Filters
                     if (pixel < 0) pixel = 0;
                     if (pixel > 255) pixel = 255;
                     *(p + 1) = (byte)pixel;
-                    pixel = red / 255.0;
+                    pixel = blue / 255.0;
                     pixel -= 0.5;
                     pixel *= contrast;
                     pixel += 0.5;
