@@ -11,8 +11,7 @@ namespace SoltaTra.Filters
             BitmapData bmData = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             int scanline = bmData.Stride;
 
-            System.IntPtr Scan0 = bmData.Scan0;
-            byte* p = (byte*)(void*)Scan0;
+            byte* p = (byte*)bmData.Scan0;
 
             int nVal = 0;
 
@@ -23,7 +22,7 @@ namespace SoltaTra.Filters
                 for (int x = 0; x < nWidth; ++x)
                 {
                     // Byte 3 of each pixel is alpha and is left as it is.
-                    nVal = (int)(*p) + (x % 4 == 3 ? 0 : nBrightness);
+                    nVal = *p + (x % 4 == 3 ? 0 : nBrightness);
                     if (nVal < 0) nVal = 0;
                     if (nVal > 255) nVal = 255;
                     *p = (byte)nVal;
@@ -42,8 +41,7 @@ namespace SoltaTra.Filters
 
             BitmapData bmData = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
             int scanline = bmData.Stride;
-            System.IntPtr Scan0 = bmData.Scan0;
-            byte* p = (byte*)(void*)Scan0;
+            byte* p = (byte*)bmData.Scan0;
             int nOffset = (scanline - 4 * b.Width);
             for (int y = 0; y < b.Height; ++y)
             {
@@ -88,8 +86,7 @@ namespace SoltaTra.Filters
             BitmapData bmData = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 
             int scanline = bmData.Stride;
-            System.IntPtr Scan0 = bmData.Scan0;
-            byte* p = (byte*)(void*)Scan0;
+            byte* p = (byte*)bmData.Scan0;
             int nOffset = (scanline - 4 * b.Width);
 
             int nPixel = 0;
